@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using EvvaTo.Windows.DataGridViewExtension.UI;
 
 
 namespace EvvaTo.Windows.Forms.Printing
