@@ -149,7 +149,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
         }
 
         /// <summary>
-        /// Shows the preview cell in the edited style.
+        /// Shows the preview cell in the edited style, selected or not.
         /// </summary>
         private void UpdatePreview()
         {
@@ -158,6 +158,8 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             style.Font = theCellStyleSettings.Font;
             style.ForeColor = theCellStyleSettings.ForeColor;
             style.BackColor = theCellStyleSettings.BackColor;
+            style.SelectionForeColor = theCellStyleSettings.ForeColor;
+            style.SelectionBackColor = theCellStyleSettings.BackColor;
             style.Format = theCellStyleSettings.Format;
         }
         #endregion
@@ -291,9 +293,9 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             // labelFontName
             // 
             this.labelFontName.AutoEllipsis = true;
-            this.labelFontName.Location = new System.Drawing.Point(166, 35);
+            this.labelFontName.Location = new System.Drawing.Point(166, 33);
             this.labelFontName.Name = "labelFontName";
-            this.labelFontName.Size = new System.Drawing.Size(268, 13);
+            this.labelFontName.Size = new System.Drawing.Size(268, 17);
             this.labelFontName.TabIndex = 4;
             // 
             // labelForeColor
@@ -370,7 +372,10 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             this.dataGridViewPreview.AllowUserToDeleteRows = false;
             this.dataGridViewPreview.AllowUserToResizeRows = false;
             this.dataGridViewPreview.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridViewPreview.BackgroundColor = System.Drawing.SystemColors.Window;
             this.dataGridViewPreview.ColumnHeadersVisible = false;
+            this.dataGridViewPreview.DefaultCellStyle.SelectionBackColor = System.Drawing.SystemColors.Window;
+            this.dataGridViewPreview.DefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.ControlText;
             this.dataGridViewPreview.Location = new System.Drawing.Point(85, 149);
             this.dataGridViewPreview.Name = "dataGridViewPreview";
             this.dataGridViewPreview.ReadOnly = true;
@@ -383,7 +388,6 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             // 
             // DGVECellStyleSettingsEditor
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.labelAlignment);
             this.Controls.Add(this.comboBoxAlignment);
