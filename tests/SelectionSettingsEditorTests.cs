@@ -62,6 +62,22 @@ namespace DataGridViewExtension.Tests
         }
 
         [Fact]
+        public void OrdinarySelectionLoadedAfterSmartSelectionChecksOrdinaryAgain()
+        {
+            DGVESettings smart = new DGVESettings();
+            smart.NotDataSourceSpecificSettings.SelectionSettings.SmartSelection = true;
+            DGVESelectionSettingsEditor editor = new DGVESelectionSettingsEditor();
+            editor.Settings = smart;
+            using (Form form = Show(editor))
+            {
+                editor.Settings = new DGVESettings();
+
+                Assert.True(Find<RadioButton>(editor, "radioButtonOrdinarySelectionMode").Checked);
+                Assert.True(Find<ListBox>(editor, "listBoxSelectionMode").Enabled);
+            }
+        }
+
+        [Fact]
         public void ADeniedSelectionPermissionDisablesTheEditor()
         {
             Assert.False(IsEnabledWhenDenied(new DGVESelectionSettingsEditor(), GridViewProperty.EditSelectionSettings));

@@ -80,6 +80,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             itemsAreLoading = true;
 
             radioButtonSmartSelectionMode.Checked = theSelectionSettings.SmartSelection;
+            radioButtonOrdinarySelectionMode.Checked = !theSelectionSettings.SmartSelection;
             checkBoxMultiSelect.Checked = theSelectionSettings.MultiSelect;
             SetSelectionModeToControls();
 
