@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace EvvaTo.Windows.DataGridViewExtension.UI
@@ -26,6 +25,21 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
         /// The value shown in the preview cell.
         /// </summary>
         private string thePreviewCellsValue = String.Empty;
+
+        /// <summary>
+        /// Whether the alignment can be edited.
+        /// </summary>
+        private bool theEnableAlignment = true;
+
+        /// <summary>
+        /// Whether the font and the colors can be edited.
+        /// </summary>
+        private bool theEnableFontAndColors = true;
+
+        /// <summary>
+        /// Whether the format controls are shown.
+        /// </summary>
+        private bool theShowFormatting = true;
         #endregion
 
         /// <summary>
@@ -70,9 +84,10 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
         [DefaultValue(true)]
         public bool EnableAlignment
         {
-            get { return comboBoxAlignment.Enabled; }
+            get { return theEnableAlignment; }
             set
             {
+                theEnableAlignment = value;
                 labelAlignment.Enabled = value;
                 comboBoxAlignment.Enabled = value;
             }
@@ -84,9 +99,10 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
         [DefaultValue(true)]
         public bool EnableFontAndColors
         {
-            get { return buttonFont.Enabled; }
+            get { return theEnableFontAndColors; }
             set
             {
+                theEnableFontAndColors = value;
                 labelFont.Enabled = value;
                 buttonFont.Enabled = value;
                 labelForeColor.Enabled = value;
@@ -102,9 +118,10 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
         [DefaultValue(true)]
         public bool ShowFormatting
         {
-            get { return textBoxFormat.Visible; }
+            get { return theShowFormatting; }
             set
             {
+                theShowFormatting = value;
                 labelFormat.Visible = value;
                 textBoxFormat.Visible = value;
             }
