@@ -66,7 +66,6 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.buttonCancel);
             this.Name = "DGVEPersisterConfigSettingsEditorForm";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.ResumeLayout(false);
         }
     }

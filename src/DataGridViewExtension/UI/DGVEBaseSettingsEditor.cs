@@ -31,7 +31,6 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
         /// refreshes itself after its own fields are set.
         /// </summary>
         [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual DGVEBaseSettings Settings
         {
             get { return theSettings; }

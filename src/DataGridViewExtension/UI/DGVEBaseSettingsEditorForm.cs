@@ -113,7 +113,6 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.buttonApply);
             this.Name = "DGVEBaseSettingsEditorForm";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.ResumeLayout(false);
         }
     }

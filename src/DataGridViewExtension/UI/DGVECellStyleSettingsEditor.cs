@@ -178,6 +178,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             style.SelectionForeColor = theCellStyleSettings.ForeColor;
             style.SelectionBackColor = theCellStyleSettings.BackColor;
             style.Format = theCellStyleSettings.Format;
+            dataGridViewPreview.Invalidate();
         }
         #endregion
 

@@ -90,7 +90,6 @@ namespace EvvaTo.Windows.Forms.Export {
 			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.buttonCancel);
 			this.Name = "DGVEBaseExportSettingsEditorForm";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.ResumeLayout(false);
 		}
 	}
