@@ -422,17 +422,18 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence.Xml
                         break;
 
                     // This matches any node named "Path", so the order of such nodes in the file
-                    // decides which path lands in which field.
+                    // decides which path lands in which field. ReadString takes the element's text
+                    // and leaves the reader on its end tag, which the next Read passes.
                     if (xr.Name == "Path")
                     {
                         if (n == 0)
                         {
-                            notDataSourceSpecificLocationFilePath = xr.Value;
+                            notDataSourceSpecificLocationFilePath = xr.ReadString();
                             n++;
                         }
                         else if (n == 1)
                         {
-                            dataSourceSpecificLocationFilePath = xr.Value;
+                            dataSourceSpecificLocationFilePath = xr.ReadString();
                             n++;
                         }
                     }

@@ -45,6 +45,8 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence.Xml
             // Set while the radio buttons are changed from code, so their CheckedChanged handlers
             // do not write back into the settings.
             itemsAreLoading = true;
+            // The text box shows only this object's custom path, never a previous object's.
+            textBoxExtensionSettingsPath.Text = string.Empty;
 
             // Only an exact match with the default path selects Default; any other value, null or
             // empty included, selects Custom.
