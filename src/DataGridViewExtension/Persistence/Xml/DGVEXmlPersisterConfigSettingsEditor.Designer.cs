@@ -12,7 +12,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence.Xml
         private System.Windows.Forms.Label labelDefaultExplanation;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
         private System.Windows.Forms.LinkLabel linkLabelChoosenLocation;
-        private System.Windows.Forms.Label labelDefaultExtenrionPath;
+        private System.Windows.Forms.Label labelDefaultExtensionPath;
 
         protected override void Dispose(bool disposing)
         {
@@ -29,7 +29,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence.Xml
             this.textBoxExtensionSettingsPath = new System.Windows.Forms.TextBox();
             this.buttonBrowseCommonSharedDirectoryName = new System.Windows.Forms.Button();
             this.groupBoxSharedCommon = new System.Windows.Forms.GroupBox();
-            this.labelDefaultExtenrionPath = new System.Windows.Forms.Label();
+            this.labelDefaultExtensionPath = new System.Windows.Forms.Label();
             this.labelCustomExplanation = new System.Windows.Forms.Label();
             this.labelDefaultExplanation = new System.Windows.Forms.Label();
             this.radioButtonCustom = new System.Windows.Forms.RadioButton();
@@ -66,7 +66,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence.Xml
             this.groupBoxSharedCommon.AccessibleName = null;
             resources.ApplyResources(this.groupBoxSharedCommon, "groupBoxSharedCommon");
             this.groupBoxSharedCommon.BackgroundImage = null;
-            this.groupBoxSharedCommon.Controls.Add(this.labelDefaultExtenrionPath);
+            this.groupBoxSharedCommon.Controls.Add(this.labelDefaultExtensionPath);
             this.groupBoxSharedCommon.Controls.Add(this.labelCustomExplanation);
             this.groupBoxSharedCommon.Controls.Add(this.labelDefaultExplanation);
             this.groupBoxSharedCommon.Controls.Add(this.radioButtonCustom);
@@ -77,14 +77,14 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence.Xml
             this.groupBoxSharedCommon.Name = "groupBoxSharedCommon";
             this.groupBoxSharedCommon.TabStop = false;
             // 
-            // labelDefaultExtenrionPath
+            // labelDefaultExtensionPath
             // 
-            this.labelDefaultExtenrionPath.AccessibleDescription = null;
-            this.labelDefaultExtenrionPath.AccessibleName = null;
-            resources.ApplyResources(this.labelDefaultExtenrionPath, "labelDefaultExtenrionPath");
-            this.labelDefaultExtenrionPath.AutoEllipsis = true;
-            this.labelDefaultExtenrionPath.Font = null;
-            this.labelDefaultExtenrionPath.Name = "labelDefaultExtenrionPath";
+            this.labelDefaultExtensionPath.AccessibleDescription = null;
+            this.labelDefaultExtensionPath.AccessibleName = null;
+            resources.ApplyResources(this.labelDefaultExtensionPath, "labelDefaultExtensionPath");
+            this.labelDefaultExtensionPath.AutoEllipsis = true;
+            this.labelDefaultExtensionPath.Font = null;
+            this.labelDefaultExtensionPath.Name = "labelDefaultExtensionPath";
             // 
             // labelCustomExplanation
             // 

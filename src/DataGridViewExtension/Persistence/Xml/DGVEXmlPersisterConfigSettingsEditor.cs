@@ -17,7 +17,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence.Xml
             // The Browse button is enabled only while the Custom option is checked; the binding
             // keeps the two in step.
             buttonBrowseCommonSharedDirectoryName.DataBindings.Add("Enabled", radioButtonCustom, "Checked");
-            labelDefaultExtenrionPath.Text = DGVEXmlPersistenceManager.ExtensionSettingsPathDefaultValue;
+            labelDefaultExtensionPath.Text = DGVEXmlPersistenceManager.ExtensionSettingsPathDefaultValue;
         }
         public DGVEXmlPersisterConfigSettings Settings
         {
