@@ -7,7 +7,7 @@ namespace EvvaTo.Windows.Forms.Export {
 
 		/// <summary>
 		/// Creates a form that can wrap the usercontrol of type <see cref="EvvaTo.Windows.Forms.Export.IDGVEExportSettingsEditor">IDGVEExportSettingsEditor</see>
-		/// that is passed as a argument to the method. The form has two buttons: OK and Caneclar. If the user clicks on the OK button the DialogResult of the form
+		/// that is passed as a argument to the method. The form has two buttons: OK and Cancel. If the user clicks on the OK button the DialogResult of the form
 		/// will be set to DialogResult.OK and the ExportingSettings property will return the result of the editing of the settings. If the user clicks on the Cancel
 		/// button the DialogResult of the form will be set to DialogResult.Cancel and the ExportingSettings property wont return the result of the editing of the settings.
 		/// </summary>
@@ -71,7 +71,7 @@ namespace EvvaTo.Windows.Forms.Export {
 
 		/// <summary>
 		/// Creates a form that can wrap the settings editor provided by the IDGVEExporter instance that is passed
-		/// as an argument to the method. The form has two buttons: OK and Caneclar. If the user clicks on the OK button the DialogResult of the form
+		/// as an argument to the method. The form has two buttons: OK and Cancel. If the user clicks on the OK button the DialogResult of the form
 		/// will be set to DialogResult.OK and the ExportingSettings property will return the result of the editing of the settings. If the user clicks on the Cancel
 		/// button the DialogResult of the form will be set to DialogResult.Cancel and the ExportingSettings property wont return the result of the editing of the settings.
 		/// </summary>
