@@ -5,8 +5,8 @@ namespace EvvaTo.Windows.DataGridViewExtension
    internal static class VersionCompatibility
    {
       static private readonly string FirstVersion = "1.0.0.0";
-      static private readonly string SecondVersion = ("1.1.0.0");
-      static private readonly string ThirdVersion = ("1.1.1.0");
+      static private readonly string SecondVersion = "1.1.0.0";
+      static private readonly string ThirdVersion = "1.1.1.0";
 
       static public string CurrentVersion = typeof(VersionCompatibility).Assembly.GetName().Version.ToString(4);
 

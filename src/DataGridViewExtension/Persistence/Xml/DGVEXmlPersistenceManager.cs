@@ -408,7 +408,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.Persistence.Xml
             xrs.IgnoreProcessingInstructions = true;
             xrs.IgnoreWhitespace = true;
 
-            using (XmlReader xr = XmlReader.Create((new StreamReader(aFileName)), xrs))
+            using (XmlReader xr = XmlReader.Create(new StreamReader(aFileName), xrs))
             {
                 string notDataSourceSpecificLocationFilePath = null;
                 string dataSourceSpecificLocationFilePath = null;
