@@ -61,8 +61,7 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
 
                 using (var lXmlReader = XmlReader.Create(lStreamReader, lReaderSettings))
                 {
-                    var lReturnValue = lXmlSerializer.Deserialize(lXmlReader);
-                    return lReturnValue;
+                    return lXmlSerializer.Deserialize(lXmlReader);
                 }
             }
         }

@@ -85,18 +85,16 @@ namespace EvvaTo.Windows.Forms.Printing
 				return null;
 			}
 			
-			object result;
 			try
 			{
 				// The returned object has to be cast by the caller to the type passed in.
-				result = DGVESerializationUtility.Deserialize(resultFileName,
-				                                              typeOfPrintingEngineSettings);
+				return DGVESerializationUtility.Deserialize(resultFileName,
+				                                            typeOfPrintingEngineSettings);
 			}
 			catch (Exception ex)
 			{
 				throw ex;
 			}
-			return result;
 		}
 		
 		/// <summary>
