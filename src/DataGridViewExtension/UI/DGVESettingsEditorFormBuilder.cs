@@ -17,43 +17,43 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             settingsEditor.AutoScroll = true;
             settingsEditor.Location = new Point(3, 3);
 
-            DGVEBaseSettingsEditorForm theLayout = new DGVEBaseSettingsEditorForm();
-            theLayout.SuspendLayout();
-            theLayout.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            theLayout.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            DGVEBaseSettingsEditorForm theSettingsEditorForm = new DGVEBaseSettingsEditorForm();
+            theSettingsEditorForm.SuspendLayout();
+            theSettingsEditorForm.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            theSettingsEditorForm.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 
             int nButtonBottomSpace = 6;
             // Width adds a 6 px right margin; height adds a button row plus a 2 * 6 + 2 px gap. An
             // editor of 300x200 at (3, 3) with 23 px buttons gives 309x240.
-            theLayout.ClientSize = new Size(theSettingsEditorSize.Width + settingsEditor.Location.X + nButtonBottomSpace,
-                                             theSettingsEditorSize.Height + settingsEditor.Location.Y + 2 * nButtonBottomSpace + 2 + theLayout.ButtonApply.Height);
+            theSettingsEditorForm.ClientSize = new Size(theSettingsEditorSize.Width + settingsEditor.Location.X + nButtonBottomSpace,
+                                             theSettingsEditorSize.Height + settingsEditor.Location.Y + 2 * nButtonBottomSpace + 2 + theSettingsEditorForm.ButtonApply.Height);
             // Apply's right edge sits 3 px (half the spacing) left of the editor's right edge, and
             // 6 px below its bottom. OK and Cancel are then laid out leftward from Apply, 6 px
             // apart.
-            theLayout.ButtonApply.Location = new Point(theSettingsEditorSize.Width + settingsEditor.Location.X - theLayout.ButtonApply.Width - nButtonBottomSpace/2,
+            theSettingsEditorForm.ButtonApply.Location = new Point(theSettingsEditorSize.Width + settingsEditor.Location.X - theSettingsEditorForm.ButtonApply.Width - nButtonBottomSpace/2,
                                                          theSettingsEditorSize.Height + settingsEditor.Location.Y + nButtonBottomSpace);
-            theLayout.ButtonCancel.Location = new Point(theLayout.ButtonApply.Location.X - theLayout.ButtonOK.Width - nButtonBottomSpace,
-                                                         theLayout.ButtonApply.Location.Y);
-            theLayout.ButtonOK.Location = new Point(theLayout.ButtonCancel.Location.X - theLayout.ButtonOK.Width - nButtonBottomSpace,
-                                                     theLayout.ButtonApply.Location.Y);
+            theSettingsEditorForm.ButtonCancel.Location = new Point(theSettingsEditorForm.ButtonApply.Location.X - theSettingsEditorForm.ButtonOK.Width - nButtonBottomSpace,
+                                                         theSettingsEditorForm.ButtonApply.Location.Y);
+            theSettingsEditorForm.ButtonOK.Location = new Point(theSettingsEditorForm.ButtonCancel.Location.X - theSettingsEditorForm.ButtonOK.Width - nButtonBottomSpace,
+                                                     theSettingsEditorForm.ButtonApply.Location.Y);
 
-            theLayout.Controls.Add(settingsEditor);
-            theLayout.FormBorderStyle = FormBorderStyle.FixedSingle;
-            theLayout.MaximizeBox = false;
-            theLayout.MinimizeBox = false;
-            theLayout.ShowIcon = false;
-            theLayout.ShowInTaskbar = false;
-            theLayout.Name = "DGVESettingsEditorForm";
-            theLayout.SettingsEditor = settingsEditor;
+            theSettingsEditorForm.Controls.Add(settingsEditor);
+            theSettingsEditorForm.FormBorderStyle = FormBorderStyle.FixedSingle;
+            theSettingsEditorForm.MaximizeBox = false;
+            theSettingsEditorForm.MinimizeBox = false;
+            theSettingsEditorForm.ShowIcon = false;
+            theSettingsEditorForm.ShowInTaskbar = false;
+            theSettingsEditorForm.Name = "DGVESettingsEditorForm";
+            theSettingsEditorForm.SettingsEditor = settingsEditor;
 
             // Sets the z-order: the editor is at index 0 (front), then OK, Cancel, Apply.
-            theLayout.Controls.SetChildIndex(settingsEditor, 0);
-            theLayout.Controls.SetChildIndex(theLayout.ButtonApply, 3);
-            theLayout.Controls.SetChildIndex(theLayout.ButtonCancel, 2);
-            theLayout.Controls.SetChildIndex(theLayout.ButtonOK, 1);
+            theSettingsEditorForm.Controls.SetChildIndex(settingsEditor, 0);
+            theSettingsEditorForm.Controls.SetChildIndex(theSettingsEditorForm.ButtonApply, 3);
+            theSettingsEditorForm.Controls.SetChildIndex(theSettingsEditorForm.ButtonCancel, 2);
+            theSettingsEditorForm.Controls.SetChildIndex(theSettingsEditorForm.ButtonOK, 1);
             // Layout is not forced here; it runs when the form is shown.
-            theLayout.ResumeLayout(false);
-            return theLayout;
+            theSettingsEditorForm.ResumeLayout(false);
+            return theSettingsEditorForm;
         }
 
         /// <summary>
@@ -65,36 +65,36 @@ namespace EvvaTo.Windows.DataGridViewExtension.UI
             settingsEditor.AutoScroll = true;
             settingsEditor.Location = new Point(3, 3);
 
-            DGVEBaseSettingsEditorForm theLayout = new DGVEBaseSettingsEditorForm();
-            theLayout.SuspendLayout();
-            theLayout.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            theLayout.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            DGVEBaseSettingsEditorForm theSettingsEditorForm = new DGVEBaseSettingsEditorForm();
+            theSettingsEditorForm.SuspendLayout();
+            theSettingsEditorForm.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            theSettingsEditorForm.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 
             int nButtonBottomSpace = 6;
-            theLayout.ClientSize = new Size(theSettingsEditorSize.Width + settingsEditor.Location.X + nButtonBottomSpace,
-                                            theSettingsEditorSize.Height + settingsEditor.Location.Y + 2 * nButtonBottomSpace + 2 + theLayout.ButtonApply.Height);
+            theSettingsEditorForm.ClientSize = new Size(theSettingsEditorSize.Width + settingsEditor.Location.X + nButtonBottomSpace,
+                                            theSettingsEditorSize.Height + settingsEditor.Location.Y + 2 * nButtonBottomSpace + 2 + theSettingsEditorForm.ButtonApply.Height);
             // Apply stays in the form, hidden, and its height still sizes the button row.
-            theLayout.ButtonApply.Visible = false;
-            theLayout.ButtonCancel.Location = new Point(theSettingsEditorSize.Width + settingsEditor.Location.X - theLayout.ButtonCancel.Width - nButtonBottomSpace / 2,
+            theSettingsEditorForm.ButtonApply.Visible = false;
+            theSettingsEditorForm.ButtonCancel.Location = new Point(theSettingsEditorSize.Width + settingsEditor.Location.X - theSettingsEditorForm.ButtonCancel.Width - nButtonBottomSpace / 2,
                                                          theSettingsEditorSize.Height + settingsEditor.Location.Y + nButtonBottomSpace);
-            theLayout.ButtonOK.Location = new Point(theLayout.ButtonCancel.Location.X - theLayout.ButtonCancel.Width - nButtonBottomSpace,
-                                                     theLayout.ButtonCancel.Location.Y);
+            theSettingsEditorForm.ButtonOK.Location = new Point(theSettingsEditorForm.ButtonCancel.Location.X - theSettingsEditorForm.ButtonCancel.Width - nButtonBottomSpace,
+                                                     theSettingsEditorForm.ButtonCancel.Location.Y);
 
-            theLayout.Controls.Add(settingsEditor);
-            theLayout.FormBorderStyle = FormBorderStyle.FixedSingle;
-            theLayout.MaximizeBox = false;
-            theLayout.MinimizeBox = false;
-            theLayout.ShowIcon = false;
-            theLayout.ShowInTaskbar = false;
-            theLayout.Name = "DGVESettingsEditorForm";
-            theLayout.SettingsEditor = settingsEditor;
+            theSettingsEditorForm.Controls.Add(settingsEditor);
+            theSettingsEditorForm.FormBorderStyle = FormBorderStyle.FixedSingle;
+            theSettingsEditorForm.MaximizeBox = false;
+            theSettingsEditorForm.MinimizeBox = false;
+            theSettingsEditorForm.ShowIcon = false;
+            theSettingsEditorForm.ShowInTaskbar = false;
+            theSettingsEditorForm.Name = "DGVESettingsEditorForm";
+            theSettingsEditorForm.SettingsEditor = settingsEditor;
 
-            theLayout.Controls.SetChildIndex(settingsEditor, 0);
-            theLayout.Controls.SetChildIndex(theLayout.ButtonApply, 3);
-            theLayout.Controls.SetChildIndex(theLayout.ButtonCancel, 2);
-            theLayout.Controls.SetChildIndex(theLayout.ButtonOK, 1);
-            theLayout.ResumeLayout(false);
-            return theLayout;
+            theSettingsEditorForm.Controls.SetChildIndex(settingsEditor, 0);
+            theSettingsEditorForm.Controls.SetChildIndex(theSettingsEditorForm.ButtonApply, 3);
+            theSettingsEditorForm.Controls.SetChildIndex(theSettingsEditorForm.ButtonCancel, 2);
+            theSettingsEditorForm.Controls.SetChildIndex(theSettingsEditorForm.ButtonOK, 1);
+            theSettingsEditorForm.ResumeLayout(false);
+            return theSettingsEditorForm;
         }
     }
 }
